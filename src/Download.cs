@@ -1,0 +1,104 @@
+using System;
+using System.Windows.Forms;
+using System.Net;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace PhotoMarathon
+{
+	public partial class Download : Form
+	{
+		public Download()
+		{
+			InitializeComponent();
+			buttonDownload.Text = Shared.Translate("Download.Download");
+		}
+		
+		/// <summary>
+		/// A trailing slash is added before validation so file names can be appended directly to
+		/// the base address.
+		/// </summary>
+		private void buttonDownload_Click(object sender, EventArgs e)
+		{
+			if (!textBoxUrl.Text.EndsWith("/")) {
+				textBoxUrl.Text += "/";
+			}
+			
+			if (isValidUrl(textBoxUrl.Text)) {
+					if (MessageBox.Show(Shared.Translate("Download.OverWrite"), Shared.Translate("Download.Window.Info"), MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
+						buttonDownload.Text = Shared.Translate("Download.Wait");
+						buttonDownload.Enabled = false;
+						
+						// Files are fetched one after another on the UI thread, so the form stays
+						// unresponsive until each download ends.
+						if (checkBoxDownloadRules.Checked)
+							getFile("rules.xml");
+						if (checkBoxDownloadThemes.Checked)
+							getFile("themes.xml");
+						if (checkBoxDownloadParticipants.Checked)
+							getFile("participants.xml");
+						if (checkBoxDownloadPhotomarathon.Checked)
+							getFile("photomarathon.xml");
+
+						MessageBox.Show(Shared.Translate("Download.Window.OkText"), Shared.Translate("Download.Window.Ok"), MessageBoxButtons.OK);
+						// The label goes back to a fixed text rather than a translated one.
+						buttonDownload.Text = "Download";
+						buttonDownload.Enabled = true;
+
+						if (MessageBox.Show(Shared.Translate("General.Restart"), Shared.Translate("General.Restart"), MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK) {
+							// A restart is needed so the downloaded configuration files are
+							// reloaded.
+							Application.Restart();
+						}
+					}
+			}
+			else {
+				MessageBox.Show(Shared.Translate("Download.Error.url"), Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
+			}
+		}
+		
+		private void getFile(string fileName)
+		{
+			WebClient client = new WebClient();
+			string ftp = textBoxUrl.Text + fileName;
+			string remote;
+			
+			if (checkUrlLink(ftp)) {
+				// Existing files in configfiles are overwritten; the prompt before downloading
+				// warns about this.
+				remote = Shared.ConfigApplicationPath + "configfiles\\" + fileName;
+				client.DownloadFile (ftp, remote);
+			}
+			else {
+				MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
+			}
+		}
+		
+		private bool checkUrlLink(string url)
+		{
+			try {
+			    // A HEAD request with a ten second timeout checks that the file exists before
+			    // downloading; any error or non-200 status counts as missing.
+			    HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
+			    request.Timeout = 10000;
+			    request.Method = "HEAD";
+			    HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+			    bool retVal = (response.StatusCode == HttpStatusCode.OK);
+			    response.Close();
+			    return retVal;
+			}
+			catch {
+				return false;
+			} 
+		}
+		
+		public static bool isValidUrl(string url)
+		{
+		    // The domain must end in a two or three letter suffix, so addresses such as
+		    // example.info are rejected.
+		    string Pattern = @"^(http|https|ftp)\://[a-zA-Z0-9\-\.]+\.[a-zA-Z]{2,3}(:[a-zA-Z0-9]*)?/?([a-zA-Z0-9\-\._\?\,\'/\\\+&amp;%\$#\=~])*[^\.\,\)\(\s]$";
+		    Regex Rgx = new Regex(Pattern, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		    return Rgx.IsMatch(url);
+		}
+	}
+}
