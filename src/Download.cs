@@ -64,9 +64,9 @@ namespace PhotoMarathon
 			string remote;
 			
 			if (checkUrlLink(ftp)) {
-				// Existing files in configfiles are overwritten; the prompt before downloading
+				// Existing files in ConfigFiles are overwritten; the prompt before downloading
 				// warns about this.
-				remote = Shared.ConfigApplicationPath + "configfiles\\" + fileName;
+				remote = Shared.ConfigApplicationPath + "ConfigFiles\\" + fileName;
 				client.DownloadFile (ftp, remote);
 			}
 			else {

@@ -81,7 +81,7 @@ namespace PhotoMarathon
 
             // This expects ConfigApplicationPath to end with a backslash, because the subfolder
             // name is appended without a separator.
-            string[] files = Directory.GetFiles(Shared.ConfigApplicationPath + @"TranslationFiles\", "*.xml",
+            string[] files = Directory.GetFiles(Shared.LocalPath(Shared.ConfigApplicationPath + @"TranslationFiles\"), "*.xml",
             SearchOption.TopDirectoryOnly);
 
             if (files.Length > 0)

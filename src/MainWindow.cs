@@ -141,7 +141,7 @@ namespace PhotoMarathon
         private bool ValidateDrive()
         {
             bool blValidate = true;
-            if (!Directory.Exists(Shared.SelectedDrive))
+            if (!Directory.Exists(Shared.LocalPath(Shared.SelectedDrive)))
             {
                 MessageBox.Show(Shared.Translate("MainWindow.Error.DirectoryError"), "", MessageBoxButtons.OK);
                 errorProvider1.SetError(comboBoxDrive, Shared.Translate("MainWindow.Error.DirectoryError"));
@@ -180,7 +180,7 @@ namespace PhotoMarathon
             // a card already loaded would not be detected.
             string lcParticipant = string.Format("{0:0000}", Convert.ToUInt32(textParticipant.Text));
             string lcToDirectory = Shared.ConfigPicturesPath(_photomarathon.SplitDir) + lcParticipant + "\\";
-            if (Directory.Exists(lcToDirectory))
+            if (Directory.Exists(Shared.LocalPath(lcToDirectory)))
             {
                 errorProvider1.SetError(textParticipant, Shared.Translate("MainWindow.Error.AlreadyFoundTitle"));
                 MessageBox.Show(Shared.Translate("MainWindow.Error.AlreadyFound"), Shared.Translate("MainWindow.Error.AlreadyFoundTitle"), MessageBoxButtons.OK);
@@ -197,7 +197,7 @@ namespace PhotoMarathon
         /// </summary>
         private bool ValidateDCIM()
         {
-            if (!Directory.Exists(Shared.SelectedDrive + @"\DCIM"))
+            if (!Directory.Exists(Shared.LocalPath(Shared.SelectedDrive + @"\DCIM")))
                 return false;
             else
                 return true;
@@ -312,7 +312,7 @@ namespace PhotoMarathon
         private void Init()
         {
             long lcPartnr = Convert.ToInt64(textParticipant.Text);
-            DateTime lcStartTime = Convert.ToDateTime(TextDateTime.Text);
+            DateTime lcStartTime = TextDateTime.Value;
             _photomarathon.Participant = new Participant(lcPartnr, lcStartTime, _photomarathon);
         }
 

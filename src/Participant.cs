@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Drawing;
-using ExifMetadata;
-using ExifMetadata.Exif;
 
 namespace PhotoMarathon
 {
@@ -90,7 +88,13 @@ namespace PhotoMarathon
                 // Sort uses the Picture type's own comparison, so it depends on Picture
                 // implementing IComparable.
                 if (Rule.sortByDateTime)
+                {
+                    this._participantPicturesOriginalOrder = (ArrayList)this._participantPictures.Clone();
                     this._participantPictures.Sort();
+                    for (int i = 0; i < this._participantPictures.Count; i++)
+                        if (this._participantPictures[i] != this._participantPicturesOriginalOrder[i])
+                            this.ListOrderChanged = true;
+                }
 
                 this.validation = new Validation(this);
             }
@@ -135,9 +139,9 @@ namespace PhotoMarathon
         /// </summary>
         private void CreateParticipantDir()
         {
-            if (!Directory.Exists(this._participantPath))
+            if (!Directory.Exists(Shared.LocalPath(this._participantPath)))
             {
-                Directory.CreateDirectory(this._participantPath);
+                Directory.CreateDirectory(Shared.LocalPath(this._participantPath));
             }
         }
 
@@ -145,7 +149,7 @@ namespace PhotoMarathon
         {
             // Scans every subfolder of the selected drive; the pattern is matched by
             // Directory.GetFiles, and the result is sorted by full path so import order is stable.
-            this._fileCollection = Directory.GetFiles(Shared.SelectedDrive, "*.jpg", SearchOption.AllDirectories);
+            this._fileCollection = Directory.GetFiles(Shared.LocalPath(Shared.SelectedDrive), "*.jpg", SearchOption.AllDirectories);
             Array.Sort(this._fileCollection);
 
             if (_fileCollection.Length > 0)
@@ -260,7 +264,7 @@ namespace PhotoMarathon
                 // without $S gives every picture the same name.
                 string modifiedFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + this.participantNumberString + @"\" + newFilename + ".jpg";
                 
-                File.Move(originalFilename, modifiedFilename);
+                File.Move(Shared.LocalPath(originalFilename), Shared.LocalPath(modifiedFilename));
                 
                 // Updated only after a successful move, so a failure leaves this picture's name
                 // matching the file on disk.
@@ -276,9 +280,9 @@ namespace PhotoMarathon
             string thumbsPath = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + "\\pics\\thumbs\\" + this.participantNumberString + "\\";
             try
             {
-                if (!Directory.Exists(thumbsPath))
+                if (!Directory.Exists(Shared.LocalPath(thumbsPath)))
                 {
-                    Directory.CreateDirectory(thumbsPath);
+                    Directory.CreateDirectory(Shared.LocalPath(thumbsPath));
                 }
             }
             catch (Exception e)
@@ -302,9 +306,9 @@ namespace PhotoMarathon
             string thumbsPath = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + "\\pics\\" + this.participantNumberString + "\\";
             try
             {
-                if (!Directory.Exists(thumbsPath))
+                if (!Directory.Exists(Shared.LocalPath(thumbsPath)))
                 {
-                    Directory.CreateDirectory(thumbsPath);
+                    Directory.CreateDirectory(Shared.LocalPath(thumbsPath));
                 }
             }
             catch (Exception e)

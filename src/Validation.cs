@@ -64,7 +64,7 @@ namespace PhotoMarathon
 				validationFile.WriteLine(Shared.Translate("Validation.Camera"), pLink.ParticipantPictures.Count);
 			}
 			// Test each picture
-			ValidateEachPicture();
+			if (Rule.validateThemeBeforeAfter) ValidateEachPicture();
 		}
 		
 		// Test for unchanged judged softwares in photo - Check updated software-list from time to time

@@ -29,8 +29,8 @@ namespace PhotoMarathon
 			
 			// Create galleryPath
 			try{
-				if(!Directory.Exists(galleryPath)) {
-					Directory.CreateDirectory(galleryPath);
+				if(!Directory.Exists(Shared.LocalPath(galleryPath))) {
+					Directory.CreateDirectory(Shared.LocalPath(galleryPath));
 				}
 			}
 			catch(Exception ex) {
