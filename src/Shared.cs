@@ -99,7 +99,7 @@ namespace PhotoMarathon
             get
             {
                 Dictionary<string, string> drives = new Dictionary<string, string>();
-                foreach (XmlNode node in Settings.GetElementsByTagName("drive"))
+                foreach (XmlNode node in Settings.SelectNodes("photomarathon/drives/drive"))
                     drives[node.Attributes["value"].Value] = node.Attributes["description"].Value;
                 return drives;
             }
@@ -202,9 +202,13 @@ namespace PhotoMarathon
             }
         }
 
+        /// <summary>
+        /// Read by path: the loads read settings for every picture, from the worker thread too,
+        /// and GetElementsByTagName would leave a change listener on the shared document each time.
+        /// </summary>
         private static string GetSetting(string name)
         {
-            return Settings.GetElementsByTagName(name)[0].InnerText.Trim();
+            return Settings.SelectSingleNode("photomarathon/" + name).InnerText.Trim();
         }
 
         private static XmlDocument LoadXml(string fileName)
