@@ -18,13 +18,20 @@ namespace PhotoMarathon.Tests
         private const string Restart = "The program must restart to use the new settings.";
 
         /// <summary>
+        /// The main window's menu item of this name, on the menu bar or under File.
+        /// </summary>
+        private static ToolStripItem MenuItem(MainWindow window, string item)
+        {
+            MenuStrip menu = Find<MenuStrip>(window, "menuStrip1");
+            return menu.Items[item] ?? ((ToolStripMenuItem)menu.Items["fileToolStripMenuItem"]).DropDownItems[item];
+        }
+
+        /// <summary>
         /// Clicks the main window's menu item and returns the form that it opened.
         /// </summary>
         private static T Open<T>(MainWindow window, string item) where T : Form
         {
-            MenuStrip menu = Find<MenuStrip>(window, "menuStrip1");
-            ToolStripItem menuItem = menu.Items[item] ?? ((ToolStripMenuItem)menu.Items["fileToolStripMenuItem"]).DropDownItems[item];
-            menuItem.PerformClick();
+            MenuItem(window, item).PerformClick();
             Application.DoEvents();
             foreach (Form form in Application.OpenForms)
                 if (form is T)
@@ -222,8 +229,7 @@ namespace PhotoMarathon.Tests
                 window.Show();
                 Assert.Equal(new[] { Sure }, Answer(window.Close, "No"));
                 Assert.True(window.Visible);
-                ToolStripItem exit = ((ToolStripMenuItem)Find<MenuStrip>(window, "menuStrip1").Items["fileToolStripMenuItem"]).DropDownItems["exitToolStripMenuItem"];
-                Assert.Equal(new[] { Sure }, Answer(exit.PerformClick, "No"));
+                Assert.Equal(new[] { Sure }, Answer(MenuItem(window, "exitToolStripMenuItem").PerformClick, "No"));
                 Assert.True(window.Visible);
                 Assert.Equal(new[] { Sure }, Answer(window.Close, "Yes"));
                 Assert.False(window.Visible);
