@@ -41,8 +41,7 @@ namespace PhotoMarathon
 							getFile("photomarathon.xml");
 
 						MessageBox.Show(Shared.Translate("Download.Window.OkText"), Shared.Translate("Download.Window.Ok"), MessageBoxButtons.OK);
-						// The label goes back to a fixed text rather than a translated one.
-						buttonDownload.Text = "Download";
+						buttonDownload.Text = Shared.Translate("Download.Download");
 						buttonDownload.Enabled = true;
 
 						if (MessageBox.Show(Shared.Translate("General.Restart"), Shared.Translate("General.Restart"), MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK) {
@@ -67,7 +66,15 @@ namespace PhotoMarathon
 				// Existing files in ConfigFiles are overwritten; the prompt before downloading
 				// warns about this.
 				remote = Shared.ConfigApplicationPath + "ConfigFiles\\" + fileName;
-				client.DownloadFile (ftp, remote);
+				try {
+					// The whole file is read before the old one is overwritten, so a failed
+					// download leaves the old file in place.
+					File.WriteAllBytes(remote, client.DownloadData (ftp));
+				}
+				catch (Exception ex) {
+					Shared.WriteErrorFile(ex);
+					MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
+				}
 			}
 			else {
 				MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
@@ -77,13 +84,13 @@ namespace PhotoMarathon
 		private bool checkUrlLink(string url)
 		{
 			try {
-			    // A HEAD request with a ten second timeout checks that the file exists before
-			    // downloading; any error or non-200 status counts as missing.
-			    HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
+			    // A HEAD request, or for ftp a date request, with a ten second timeout checks that
+			    // the file exists before downloading; any error or non-200 status counts as missing.
+			    WebRequest request = WebRequest.Create(url);
 			    request.Timeout = 10000;
-			    request.Method = "HEAD";
-			    HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-			    bool retVal = (response.StatusCode == HttpStatusCode.OK);
+			    request.Method = request is FtpWebRequest ? WebRequestMethods.Ftp.GetDateTimestamp : "HEAD";
+			    WebResponse response = request.GetResponse();
+			    bool retVal = !(response is HttpWebResponse) || ((HttpWebResponse)response).StatusCode == HttpStatusCode.OK;
 			    response.Close();
 			    return retVal;
 			}

@@ -217,21 +217,10 @@ namespace PhotoMarathon
         {
             if (MessageBox.Show(Shared.Translate("General.Sure"), Shared.Translate("General.Sure"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                try
-                {
-                    // The old file is deleted before the writer opens it. If writing fails after
-                    // this point, no configuration file is left on disk.
-                    System.IO.File.Delete(Shared.ConfigApplicationPath + @"ConfigFiles\photomarathon.xml");
-                }
-                catch (Exception ex)
-                {
-                    Shared.WriteErrorFile(ex);
-                    throw ex;
-                }
-
-                // A null encoding makes the writer use UTF-8. The file is not written inside a try
-                // block, so an exception here leaves the file missing or partly written.
-                XmlTextWriter writer = new XmlTextWriter(Shared.ConfigApplicationPath + @"ConfigFiles\photomarathon.xml", null);
+                // A null encoding makes the writer use UTF-8. The settings are written to memory
+                // first, so an exception here leaves the old file as it was.
+                MemoryStream settings = new MemoryStream();
+                XmlTextWriter writer = new XmlTextWriter(settings, null);
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument();
                 writer.WriteComment("This file is auto-generated. Do not change directly, unless you know what you are doing");
@@ -337,6 +326,18 @@ namespace PhotoMarathon
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
                 writer.Close();
+
+                try
+                {
+                    // The old file is deleted only once the new settings are complete.
+                    System.IO.File.Delete(Shared.ConfigApplicationPath + @"ConfigFiles\photomarathon.xml");
+                }
+                catch (Exception ex)
+                {
+                    Shared.WriteErrorFile(ex);
+                    throw ex;
+                }
+                File.WriteAllBytes(Shared.ConfigApplicationPath + @"ConfigFiles\photomarathon.xml", settings.ToArray());
 
                 // The settings form closes before the restart prompt appears. The new process is
                 // started before Exit, so the next run reads the new file.

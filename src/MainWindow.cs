@@ -155,8 +155,9 @@ namespace PhotoMarathon
         private bool ValidateNumeric()
         {
             bool blValidate = true;
-            // A successful parse also stores the number in participantnumeric.
-            bool isNumber = Int32.TryParse(textParticipant.Text, out participantnumeric);
+            // A successful parse also stores the number in participantnumeric; a negative number
+            // fails too.
+            bool isNumber = Int32.TryParse(textParticipant.Text, out participantnumeric) && participantnumeric >= 0;
             if (!isNumber)
             {
                 errorProvider1.SetError(textParticipant, Shared.Translate("MainWindow.Error.Numeric"));
@@ -307,13 +308,27 @@ namespace PhotoMarathon
 
         /// <summary>
         /// This runs on the worker thread. Constructing the Participant is what starts the work for
-        /// that participant number and start time.
+        /// that participant number and start time. The number is the one ValidateNumeric parsed on
+        /// the window's thread.
         /// </summary>
         private void Init()
         {
-            long lcPartnr = Convert.ToInt64(textParticipant.Text);
+            long lcPartnr = participantnumeric;
             DateTime lcStartTime = TextDateTime.Value;
-            _photomarathon.Participant = new Participant(lcPartnr, lcStartTime, _photomarathon);
+            try
+            {
+                _photomarathon.Participant = new Participant(lcPartnr, lcStartTime, _photomarathon);
+            }
+            catch (Exception e)
+            {
+                // A failed load is logged as the window's own exceptions are and shown in the
+                // status; its count and the controls come back for the next card.
+                Shared.WriteErrorFile(e);
+                PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + lcPartnr.ToString() + " - " + e.Message, Color.Red);
+                PhotoMarathon.ChgLoading(-1);
+                PhotoMarathon.ChangeStartButtonStatus(true);
+                PhotoMarathon.ChangeParticipantTextbox(true);
+            }
         }
 
         #region Delegated methods

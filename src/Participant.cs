@@ -119,8 +119,8 @@ namespace PhotoMarathon
                 PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + this._participantNumber.ToString() + " - " + Shared.Translate("General.CreateGallery"), Color.Black);
                 Webgallery webgallery = new Webgallery(this);
             }
-            // Pairs with ChgLoading(1) at the top; an exception in between skips this call and
-            // leaves the loading count raised.
+            // Pairs with ChgLoading(1) at the top; after an exception in between, MainWindow.Init
+            // lowers the count instead.
             PhotoMarathon.ChgLoading(-1);
         }
         #endregion
@@ -171,7 +171,7 @@ namespace PhotoMarathon
         /// <summary>
         /// Rename the files according to the configured scheme.
         /// Placeholders: $P[n] participant number and $S[n] counter, each with n digits,
-        /// $Y year, $M month; all other characters are copied as they are.
+        /// $Y year, $M month of the start time; all other characters are copied as they are.
         /// </summary>
         private void RenameFiles()
         {
@@ -190,11 +190,15 @@ namespace PhotoMarathon
                     string analyse = Shared.RenameTo.Substring(i, 1);
                     if (analyse == "$")
                     {
-                        // A "$" as the last character makes this Substring throw
-                        // ArgumentOutOfRangeException.
-                        string anaFunc = Shared.RenameTo.Substring(i + 1, 1).ToUpper();
-                        // Only P, S, Y and M are handled; "$" followed by any other letter leaves
-                        // i unchanged and the loop spins forever.
+                        // A "$" as the last character has no letter after it.
+                        string anaFunc = i + 1 < Shared.RenameTo.Length ? Shared.RenameTo.Substring(i + 1, 1).ToUpper() : string.Empty;
+                        // Only P, S, Y and M are handled; a "$" before anything else is copied as
+                        // it is.
+                        if (anaFunc != "P" && anaFunc != "S" && anaFunc != "Y" && anaFunc != "M")
+                        {
+                            newFilename = newFilename + analyse;
+                            i++;
+                        }
                         if (anaFunc == "P")
                         {
                             //20 = $P[2]
@@ -238,14 +242,14 @@ namespace PhotoMarathon
                         if (anaFunc == "Y")
                         {
                             //22 = $Y
-                            newFilename = newFilename + DateTime.Now.Year.ToString();
+                            newFilename = newFilename + actualDateTime.Year.ToString();
                             i++;
                             i++;
                         }
                         if (anaFunc == "M")
                         {
                             //23 = $M
-                            newFilename = newFilename + string.Format("{0:00}", DateTime.Now.Month);
+                            newFilename = newFilename + string.Format("{0:00}", actualDateTime.Month);
                             i++;
                             i++;
                         }
@@ -257,11 +261,14 @@ namespace PhotoMarathon
                     }
 
                 } while (i < Shared.RenameTo.Length);
+                // A pattern without $S would give every picture the same name, so the counter is
+                // added when there is more than one picture.
+                if (ParticipantPictures.Count > 1 && Shared.RenameTo.ToUpper().IndexOf("$S") < 0)
+                    newFilename = newFilename + "_" + internalSeqNo.ToString();
                 // Source is the name the picture currently has in the participant folder, so the
                 // file must already be copied there.
                 string originalFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + this.participantNumberString + "\\" + pict.NewFileName;
-                // Each name must differ, or File.Move fails on an existing target; a pattern
-                // without $S gives every picture the same name.
+                // Each name must differ, or File.Move fails on an existing target.
                 string modifiedFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + this.participantNumberString + @"\" + newFilename + ".jpg";
                 
                 File.Move(Shared.LocalPath(originalFilename), Shared.LocalPath(modifiedFilename));

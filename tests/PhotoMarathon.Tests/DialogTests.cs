@@ -53,6 +53,22 @@ namespace PhotoMarathon.Tests
                 Assert.Equal(new[] { Sure, Restart }, Answer(() => Find<Button>(form, "buttonSave").PerformClick(), "Yes", "Close"));
                 Assert.Equal(before, File.ReadAllText(ConfigFile("photomarathon.xml")));
 
+                // With no translation files there is no language to save, and the save fails
+                // before the old settings are replaced.
+                string translations = Path.Combine(Shared.ConfigApplicationPath, "TranslationFiles");
+                Directory.Move(translations, translations + ".away");
+                try
+                {
+                    form = Open<FormMaintainConfiguration>(window, "settingsToolStripMenuItem");
+                }
+                finally
+                {
+                    Directory.Move(translations + ".away", translations);
+                }
+                Assert.Throws<NullReferenceException>(() => Answer(() => Find<Button>(form, "buttonSave").PerformClick(), "Yes"));
+                Assert.Equal(before, File.ReadAllText(ConfigFile("photomarathon.xml")));
+                form.Dispose();
+
                 form = Open<FormMaintainConfiguration>(window, "settingsToolStripMenuItem");
                 Find<ComboBox>(form, "comboBoxLanguage").SelectedItem = "da";
                 Find<TextBox>(form, "textBoxDriveLetter2").Text = "stubs\\card2";
@@ -96,6 +112,8 @@ namespace PhotoMarathon.Tests
         public void DownloadFetchesTheTickedFilesIntoConfigFiles()
         {
             string rules = File.ReadAllText(ConfigFile("rules.xml")).Replace("\"maxPictures\" value=\"3\"", "\"maxPictures\" value=\"9\"");
+            string themes = File.ReadAllText(ConfigFile("themes.xml"));
+            string participants = File.ReadAllText(ConfigFile("participants.xml"));
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             Thread serving = new Thread(() => Serve(server, "/rules.xml", rules));
@@ -115,10 +133,11 @@ namespace PhotoMarathon.Tests
                     Assert.Equal(new[] { "The address is not valid." }, Answer(() => Find<Button>(form, "buttonDownload").PerformClick(), "OK"));
 
                     Find<TextBox>(form, "textBoxUrl").Text = "http://config.lan";
-                    Find<CheckBox>(form, "checkBoxDownloadParticipants").Checked = false;
                     Find<CheckBox>(form, "checkBoxDownloadPhotomarathon").Checked = false;
-                    Assert.Equal(new[] { "The configuration files will be overwritten. Continue?", "The file can't be found: http://config.lan/themes.xml", "The files were downloaded.", Restart },
-                        Answer(() => Find<Button>(form, "buttonDownload").PerformClick(), "Yes", "OK", "OK", "Close"));
+                    // The server has no participants.xml, and its themes.xml fails on the way.
+                    Assert.Equal(new[] { "The configuration files will be overwritten. Continue?", "The file can't be found: http://config.lan/themes.xml", "The file can't be found: http://config.lan/participants.xml", "The files were downloaded.", Restart },
+                        Answer(() => Find<Button>(form, "buttonDownload").PerformClick(), "Yes", "OK", "OK", "OK", "Close"));
+                    Assert.True(Find<Button>(form, "buttonDownload").Enabled);
                 }
             }
             finally
@@ -128,10 +147,13 @@ namespace PhotoMarathon.Tests
             }
             Assert.Equal(rules, File.ReadAllText(ConfigFile("rules.xml")));
             Assert.Equal(9, Rule.maxPictures);
+            Assert.Equal(themes, File.ReadAllText(ConfigFile("themes.xml")));
+            Assert.Equal(participants, File.ReadAllText(ConfigFile("participants.xml")));
         }
 
         /// <summary>
-        /// Answers each request for path with content and any other with 404.
+        /// Answers each request for path with content, a download of themes.xml with 500 and any
+        /// other request with 404.
         /// </summary>
         private static void Serve(TcpListener server, string path, string content)
         {
@@ -148,8 +170,9 @@ namespace PhotoMarathon.Tests
                         {
                         }
                         bool found = request[1].EndsWith(path);
+                        string status = found ? "200 OK" : !request[1].EndsWith("/themes.xml") ? "404 Not Found" : request[0] == "GET" ? "500 Internal Server Error" : "200 OK";
                         byte[] body = Encoding.UTF8.GetBytes(found ? content : string.Empty);
-                        byte[] head = Encoding.ASCII.GetBytes((found ? "HTTP/1.0 200 OK" : "HTTP/1.0 404 Not Found") + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                        byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                         stream.Write(head, 0, head.Length);
                         if (request[0] == "GET")
                             stream.Write(body, 0, body.Length);

@@ -19,7 +19,7 @@ namespace PhotoMarathon.Tests
         [Fact]
         public void StartLoadsTheCardOfParticipant7()
         {
-            Card(true, ShippedCard());
+            string card = Card(true, ShippedCard());
             using (MainWindow window = new MainWindow())
             {
                 window.Show();
@@ -44,6 +44,16 @@ namespace PhotoMarathon.Tests
                 Assert.True(Find<TextBox>(window, "textParticipant").Enabled);
 
                 Assert.Equal(new[] { "This participant's pictures are already loaded." }, Start(window, "7", "OK"));
+
+                // A second folder of the card holds a picture of the same name, so its copy fails:
+                // the failure is shown and the window is ready for the next card.
+                Directory.CreateDirectory(Path.Combine(card, "..", "101TEST"));
+                File.Copy(ShippedCard()[0], Path.Combine(card, "..", "101TEST", "IMG_0001.jpg"));
+                Start(window, "12", "Yes");
+                Assert.Matches("Participant 12 - .*IMG_0001\\.jpg", Find<RichTextBox>(window, "textStatus").Text);
+                Assert.Equal("No loads running", Find<RichTextBox>(window, "textBoxLoading").Text);
+                Assert.True(Find<TextBox>(window, "textParticipant").Enabled);
+                Assert.True(Find<Button>(window, "buttonStart").Enabled);
             }
         }
 
@@ -110,6 +120,18 @@ namespace PhotoMarathon.Tests
             string[] files = Directory.GetFiles(Path.Combine(Workspace, "Pictures", "0012"));
             Array.Sort(files);
             Assert.Equal(new[] { "12-1.jpg", "12-2.jpg", "12-3.jpg", "validation.txt" }, Array.ConvertAll(files, Path.GetFileName));
+
+            // "$" before another letter is copied as it is; without $S the counter keeps the names
+            // apart.
+            SetSetting("renameto", "$P[4]$N");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                Start(window, "13");
+            }
+            files = Directory.GetFiles(Path.Combine(Workspace, "Pictures", "0013"));
+            Array.Sort(files);
+            Assert.Equal(new[] { "0013$N_1.jpg", "0013$N_2.jpg", "0013$N_3.jpg", "validation.txt" }, Array.ConvertAll(files, Path.GetFileName));
         }
 
         /// <summary>
