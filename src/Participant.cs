@@ -192,13 +192,6 @@ namespace PhotoMarathon
                     {
                         // A "$" as the last character has no letter after it.
                         string anaFunc = i + 1 < Shared.RenameTo.Length ? Shared.RenameTo.Substring(i + 1, 1).ToUpper() : string.Empty;
-                        // Only P, S, Y and M are handled; a "$" before anything else is copied as
-                        // it is.
-                        if (anaFunc != "P" && anaFunc != "S" && anaFunc != "Y" && anaFunc != "M")
-                        {
-                            newFilename = newFilename + analyse;
-                            i++;
-                        }
                         if (anaFunc == "P")
                         {
                             //20 = $P[2]
@@ -220,7 +213,7 @@ namespace PhotoMarathon
                             // digit and the bracket form exact.
                             i++;
                         }
-                        if (anaFunc == "S")
+                        else if (anaFunc == "S")
                         {
                             //21 = $S[2]
                             int width = Convert.ToInt16(Shared.RenameTo.Substring(i + 3, 1));
@@ -239,18 +232,25 @@ namespace PhotoMarathon
                             i++;
                             i++; 
                         }
-                        if (anaFunc == "Y")
+                        else if (anaFunc == "Y")
                         {
                             //22 = $Y
                             newFilename = newFilename + actualDateTime.Year.ToString();
                             i++;
                             i++;
                         }
-                        if (anaFunc == "M")
+                        else if (anaFunc == "M")
                         {
                             //23 = $M
                             newFilename = newFilename + string.Format("{0:00}", actualDateTime.Month);
                             i++;
+                            i++;
+                        }
+                        else
+                        {
+                            // Only P, S, Y and M are handled; a "$" before anything else is
+                            // copied as it is.
+                            newFilename = newFilename + analyse;
                             i++;
                         }
                     }

@@ -170,7 +170,8 @@ namespace PhotoMarathon.Tests
                         {
                         }
                         bool found = request[1].EndsWith(path);
-                        string status = found ? "200 OK" : !request[1].EndsWith("/themes.xml") ? "404 Not Found" : request[0] == "GET" ? "500 Internal Server Error" : "200 OK";
+                        bool broken = request[1].EndsWith("/themes.xml");
+                        string status = broken && request[0] == "GET" ? "500 Internal Server Error" : found || broken ? "200 OK" : "404 Not Found";
                         byte[] body = Encoding.UTF8.GetBytes(found ? content : string.Empty);
                         byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                         stream.Write(head, 0, head.Length);
