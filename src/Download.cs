@@ -59,17 +59,17 @@ namespace PhotoMarathon
 		private void getFile(string fileName)
 		{
 			WebClient client = new WebClient();
-			string ftp = textBoxUrl.Text + fileName;
-			string remote;
+			string url = textBoxUrl.Text + fileName;
+			string localFile;
 			
-			if (checkUrlLink(ftp)) {
+			if (checkUrlLink(url)) {
 				// Existing files in ConfigFiles are overwritten; the prompt before downloading
 				// warns about this.
-				remote = Shared.ConfigApplicationPath + "ConfigFiles\\" + fileName;
+				localFile = Shared.ConfigApplicationPath + "ConfigFiles\\" + fileName;
 				try {
 					// The whole file is read before the old one is overwritten, so a failed
 					// download leaves the old file in place.
-					File.WriteAllBytes(remote, client.DownloadData (ftp));
+					File.WriteAllBytes(localFile, client.DownloadData (url));
 				}
 				catch (Exception ex) {
 					Shared.WriteErrorFile(ex);

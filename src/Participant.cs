@@ -303,19 +303,19 @@ namespace PhotoMarathon
                 string sourcepict = Shared.ConfigPicturesPath(photomarathon.SplitDir) + this.participantNumberString + "\\" + pict.NewFileName;
                 string targetpict = thumbsPath + pict.NewFileName;
                 // Source is the renamed file in the participant folder, so this must run after
-                // RenameFiles; the pixel setting is cast to int.
-                pict.CreateThumbnail(sourcepict, targetpict, (int)Shared.ConfigThumbPixels);
+                // RenameFiles.
+                pict.CreateThumbnail(sourcepict, targetpict, Shared.ConfigThumbPixels);
             }
         }
         private void CreatePics()
         {
             //C:\Users\Public\Documents\PhotoMarathonGenerator\Galleries\Mono\pics\9001\
-            string thumbsPath = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + "\\pics\\" + this.participantNumberString + "\\";
+            string picsPath = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + "\\pics\\" + this.participantNumberString + "\\";
             try
             {
-                if (!Directory.Exists(Shared.LocalPath(thumbsPath)))
+                if (!Directory.Exists(Shared.LocalPath(picsPath)))
                 {
-                    Directory.CreateDirectory(Shared.LocalPath(thumbsPath));
+                    Directory.CreateDirectory(Shared.LocalPath(picsPath));
                 }
             }
             catch (Exception e)
@@ -327,10 +327,10 @@ namespace PhotoMarathon
             foreach (Picture pict in ParticipantPictures)
             {
                 string sourcepict = Shared.ConfigPicturesPath(photomarathon.SplitDir) + this.participantNumberString + "\\" + pict.NewFileName;
-                string targetpict = thumbsPath + pict.NewFileName;
+                string targetpict = picsPath + pict.NewFileName;
                 // Same routine as thumbnails, only with the larger gallery pixel setting and a
                 // different target folder.
-                pict.CreateThumbnail(sourcepict, targetpict, (int)Shared.ConfigPicsPixels);
+                pict.CreateThumbnail(sourcepict, targetpict, Shared.ConfigPicsPixels);
             }
         }
 

@@ -15,7 +15,7 @@ namespace PhotoMarathon
 		/// Width and height are not guarded, so a missing tag or a null _exif throws to the caller.
 		/// </summary>
 		public int ImageWidth { get {return Convert.ToInt32(_exif[40962].Value);}}
-		public int Imageheight { get {return Convert.ToInt32(_exif[40963].Value);}}
+		public int ImageHeight { get {return Convert.ToInt32(_exif[40963].Value);}}
 		public string Orientation { get {try {return _exif[274].Value;} catch {return string.Empty;}}}
 		public string Make { get {try {return _exif[271].Value;} catch {return string.Empty;}}}
 		public string Model { get {try {return _exif[272].Value;} catch {return string.Empty;}}}
