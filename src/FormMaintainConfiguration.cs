@@ -131,7 +131,7 @@ namespace PhotoMarathon
                 nodelist = doc.GetElementsByTagName(nodeName);
                 node = nodelist.Item(0);
                 textchild = node.ChildNodes[0];
-                theValue = textchild.InnerText.ToString().Trim();
+                theValue = textchild.InnerText.Trim();
                 return theValue;
             }
             catch (Exception ex)
@@ -236,11 +236,11 @@ namespace PhotoMarathon
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("maxbeforeload", "");
-                writer.WriteString(textBoxMax.Text.ToString());
+                writer.WriteString(textBoxMax.Text);
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("renameto", "");
-                writer.WriteString(textBoxRename.Text.ToString());
+                writer.WriteString(textBoxRename.Text);
                 writer.WriteEndElement();
 
                 // Stored paths always end in a backslash, so file names can be appended directly.
@@ -365,7 +365,7 @@ namespace PhotoMarathon
             DialogResult dr = folderBrowserDialog1.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                textBoxPictures.Text = folderBrowserDialog1.SelectedPath.ToString();
+                textBoxPictures.Text = folderBrowserDialog1.SelectedPath;
                 if (!textBoxPictures.Text.EndsWith(@"\")) textBoxPictures.Text = textBoxPictures.Text + @"\";
             }
         }
@@ -381,7 +381,7 @@ namespace PhotoMarathon
             DialogResult dr = folderBrowserDialog1.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                textBoxGalleries.Text = folderBrowserDialog1.SelectedPath.ToString();
+                textBoxGalleries.Text = folderBrowserDialog1.SelectedPath;
                 if (!textBoxGalleries.Text.EndsWith(@"\")) textBoxGalleries.Text = textBoxGalleries.Text + @"\";
             }
         }     

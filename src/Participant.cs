@@ -194,7 +194,7 @@ namespace PhotoMarathon
                         string anaFunc = i + 1 < Shared.RenameTo.Length ? Shared.RenameTo.Substring(i + 1, 1).ToUpper() : string.Empty;
                         if (anaFunc == "P")
                         {
-                            //20 = $P[2]
+                            // $P[2]
                             int width = Convert.ToInt16(Shared.RenameTo.Substring(i + 3, 1));
                             string mask = "{0:";
                             for (int j = 0; j < width; j++)
@@ -205,17 +205,13 @@ namespace PhotoMarathon
                             // E.g. number 7 with $P[3] gives mask "{0:000}" and "007"; a wider
                             // number keeps all its digits.
                             newFilename = newFilename + string.Format(mask, participantNumber);
-                            i++;
-                            i++;
-                            i++;
-                            i++;
                             // Skips the five characters "$P[n]", so the width must be a single
                             // digit and the bracket form exact.
-                            i++;
+                            i += 5;
                         }
                         else if (anaFunc == "S")
                         {
-                            //21 = $S[2]
+                            // $S[2]
                             int width = Convert.ToInt16(Shared.RenameTo.Substring(i + 3, 1));
                             string mask = "{0:";
                             for (int j = 0; j < width; j++)
@@ -226,25 +222,19 @@ namespace PhotoMarathon
                             // E.g. third picture with $S[2] gives "03"; the 100th gives "100", so
                             // width only sets a minimum.
                             newFilename = newFilename + string.Format(mask, internalSeqNo);
-                            i++;
-                            i++;
-                            i++;
-                            i++;
-                            i++; 
+                            i += 5;
                         }
                         else if (anaFunc == "Y")
                         {
-                            //22 = $Y
+                            // $Y
                             newFilename = newFilename + actualDateTime.Year.ToString();
-                            i++;
-                            i++;
+                            i += 2;
                         }
                         else if (anaFunc == "M")
                         {
-                            //23 = $M
+                            // $M
                             newFilename = newFilename + string.Format("{0:00}", actualDateTime.Month);
-                            i++;
-                            i++;
+                            i += 2;
                         }
                         else
                         {
