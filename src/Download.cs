@@ -70,15 +70,14 @@ namespace PhotoMarathon
 					// The whole file is read before the old one is overwritten, so a failed
 					// download leaves the old file in place.
 					File.WriteAllBytes(localFile, client.DownloadData (url));
+					return;
 				}
 				catch (Exception ex) {
+					// A failed download is reported as a missing file.
 					Shared.WriteErrorFile(ex);
-					MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
 				}
 			}
-			else {
-				MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
-			}
+			MessageBox.Show(Shared.Translate("Download.Error.File") + textBoxUrl.Text + fileName, Shared.Translate("Download.Window.Error"), MessageBoxButtons.OK);
 		}
 		
 		private bool checkUrlLink(string url)
